@@ -95,6 +95,11 @@ public class DORNENIAConceptosGastosDA : DaoBase
 				SqlParameter paramReturn = cmd.Parameters.Add("@Return",SqlDbType.Int);
 				paramReturn.Direction = ParameterDirection.ReturnValue;
 				cmd.ExecuteNonQuery();
+				if (Convert.ToInt32(paramReturn.Value) > 0)
+				{
+				   Logger.Error("Error");
+				   return null;
+				}
 				DORNENIAConceptosGastos entity = new DORNENIAConceptosGastos();
 				entity.Item = item;
 				entity.Nombre = nombre;

@@ -113,6 +113,12 @@ namespace ALPHA.DORNENIA.DAL.DA
 
                 cmd.ExecuteNonQuery();
 
+                if(Convert.ToInt32(returnParameter.Value) > 0)
+                {
+                   Logger.Error("Error");
+                   return null;
+               }
+
                 DORNENIAMoneda jbamoneda = new DORNENIAMoneda();
                 jbamoneda.Moneda = moneda;
                 jbamoneda.Nombre = nombre;
