@@ -384,8 +384,6 @@ namespace ALPHA.DORNENIA.DAL.DA
 			SqlDataReader dr = null;
 			try
 			{
-                List<DORNENIADetalleGastos> jbadetallegastoss = new List<DORNENIADetalleGastos>();
-
             	cmd = getSqlCommandSP("sp_DORNENIADetalleGastosLoadDynamically");
 
                 cmd.Parameters.AddWithValue("@ID", System.DBNull.Value);
