@@ -20,7 +20,7 @@ namespace ALPHA.DORNENIA.DAL.DA
 {
 public class DORNENIACaratulaDA : DaoBase
     {
-	public int insert(DORNENIACaratula jbacaratula)
+	public int insert(DORNENIACaratula dorneniacaratula)
         {
 			SqlCommand cmd = null;
 			try
@@ -28,32 +28,32 @@ public class DORNENIACaratulaDA : DaoBase
 				cmd = this.getSqlCommandSP("sp_DORNENIACaratulaInsert");
 				SqlParameter paramID = cmd.Parameters.Add("@ID", SqlDbType.Int);
 				paramID.Direction = ParameterDirection.Output;
-				cmd.Parameters.AddWithValue("@Interno", jbacaratula.Interno);
-				cmd.Parameters.AddWithValue("@GuiaMadre", jbacaratula.GuiaMadre);
-				cmd.Parameters.AddWithValue("@CuitImpoExpo", jbacaratula.CuitImpoExpo);
-				cmd.Parameters.AddWithValue("@NombreImpoExpo", jbacaratula.NombreImpoExpo);
-				cmd.Parameters.AddWithValue("@ETA", jbacaratula.ETA);
-				cmd.Parameters.AddWithValue("@PaisOrigen", jbacaratula.PaisOrigen);
-				cmd.Parameters.AddWithValue("@PaisDestino", jbacaratula.PaisDestino);
-				cmd.Parameters.AddWithValue("@MedioTransporte", jbacaratula.MedioTransporte);
-				cmd.Parameters.AddWithValue("@GuiaHija", jbacaratula.GuiaHija);
-				cmd.Parameters.AddWithValue("@TipoOperacion", jbacaratula.TipoOperacion);
-				if (jbacaratula.FechaCreacion == null)
+				cmd.Parameters.AddWithValue("@Interno", dorneniacaratula.Interno);
+				cmd.Parameters.AddWithValue("@GuiaMadre", dorneniacaratula.GuiaMadre);
+				cmd.Parameters.AddWithValue("@CuitImpoExpo", dorneniacaratula.CuitImpoExpo);
+				cmd.Parameters.AddWithValue("@NombreImpoExpo", dorneniacaratula.NombreImpoExpo);
+				cmd.Parameters.AddWithValue("@ETA", dorneniacaratula.ETA);
+				cmd.Parameters.AddWithValue("@PaisOrigen", dorneniacaratula.PaisOrigen);
+				cmd.Parameters.AddWithValue("@PaisDestino", dorneniacaratula.PaisDestino);
+				cmd.Parameters.AddWithValue("@MedioTransporte", dorneniacaratula.MedioTransporte);
+				cmd.Parameters.AddWithValue("@GuiaHija", dorneniacaratula.GuiaHija);
+				cmd.Parameters.AddWithValue("@TipoOperacion", dorneniacaratula.TipoOperacion);
+				if (dorneniacaratula.FechaCreacion == null)
 				{
 					cmd.Parameters.AddWithValue("@FechaCreacion", DBNull.Value);
 				}
 				else
 				{
-					cmd.Parameters.AddWithValue("@FechaCreacion", jbacaratula.FechaCreacion);
+					cmd.Parameters.AddWithValue("@FechaCreacion", dorneniacaratula.FechaCreacion);
 				}
-				cmd.Parameters.AddWithValue("@Transferido", jbacaratula.Transferido);
-				if (jbacaratula.FechaTransferencia == null)
+				cmd.Parameters.AddWithValue("@Transferido", dorneniacaratula.Transferido);
+				if (dorneniacaratula.FechaTransferencia == null)
 				{
 					cmd.Parameters.AddWithValue("@FechaTransferencia", DBNull.Value);
 				}
 				else
 				{
-					cmd.Parameters.AddWithValue("@FechaTransferencia", jbacaratula.FechaTransferencia);
+					cmd.Parameters.AddWithValue("@FechaTransferencia", dorneniacaratula.FechaTransferencia);
 				}
 				SqlParameter paramReturn = cmd.Parameters.Add("@Return",SqlDbType.Int);
 				paramReturn.Direction = ParameterDirection.ReturnValue;
@@ -63,8 +63,8 @@ public class DORNENIACaratulaDA : DaoBase
 				   Logger.Error("Error");
 				   return -1;
 				}
-				jbacaratula.ID = Convert.ToInt32(paramID.Value);
-				return jbacaratula.ID;
+				dorneniacaratula.ID = Convert.ToInt32(paramID.Value);
+				return dorneniacaratula.ID;
 			}
 			catch(System.Exception e) { setError(e,_message); }
 			finally
@@ -76,26 +76,26 @@ public class DORNENIACaratulaDA : DaoBase
 			return -1;
 
 		}
-	public int update(DORNENIACaratula jbacaratula)
+	public int update(DORNENIACaratula dorneniacaratula)
         {
 			SqlCommand cmd = null;
 			try
 			{
 				cmd = this.getSqlCommandSP("sp_DORNENIACaratulaUpdate");
-				cmd.Parameters.AddWithValue("@ID", jbacaratula.ID);
-				cmd.Parameters.AddWithValue("@Interno", jbacaratula.Interno);
-				cmd.Parameters.AddWithValue("@GuiaMadre", jbacaratula.GuiaMadre);
-				cmd.Parameters.AddWithValue("@CuitImpoExpo", jbacaratula.CuitImpoExpo);
-				cmd.Parameters.AddWithValue("@NombreImpoExpo", jbacaratula.NombreImpoExpo);
-				cmd.Parameters.AddWithValue("@ETA", jbacaratula.ETA);
-				cmd.Parameters.AddWithValue("@PaisOrigen", jbacaratula.PaisOrigen);
-				cmd.Parameters.AddWithValue("@PaisDestino", jbacaratula.PaisDestino);
-				cmd.Parameters.AddWithValue("@MedioTransporte", jbacaratula.MedioTransporte);
-				cmd.Parameters.AddWithValue("@GuiaHija", jbacaratula.GuiaHija);
-				cmd.Parameters.AddWithValue("@TipoOperacion", jbacaratula.TipoOperacion);
-				cmd.Parameters.AddWithValue("@FechaCreacion", (object)jbacaratula.FechaCreacion ?? DBNull.Value);
-				cmd.Parameters.AddWithValue("@Transferido", jbacaratula.Transferido);
-				cmd.Parameters.AddWithValue("@FechaTransferencia", (object)jbacaratula.FechaTransferencia ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@ID", dorneniacaratula.ID);
+				cmd.Parameters.AddWithValue("@Interno", dorneniacaratula.Interno);
+				cmd.Parameters.AddWithValue("@GuiaMadre", dorneniacaratula.GuiaMadre);
+				cmd.Parameters.AddWithValue("@CuitImpoExpo", dorneniacaratula.CuitImpoExpo);
+				cmd.Parameters.AddWithValue("@NombreImpoExpo", dorneniacaratula.NombreImpoExpo);
+				cmd.Parameters.AddWithValue("@ETA", dorneniacaratula.ETA);
+				cmd.Parameters.AddWithValue("@PaisOrigen", dorneniacaratula.PaisOrigen);
+				cmd.Parameters.AddWithValue("@PaisDestino", dorneniacaratula.PaisDestino);
+				cmd.Parameters.AddWithValue("@MedioTransporte", dorneniacaratula.MedioTransporte);
+				cmd.Parameters.AddWithValue("@GuiaHija", dorneniacaratula.GuiaHija);
+				cmd.Parameters.AddWithValue("@TipoOperacion", dorneniacaratula.TipoOperacion);
+				cmd.Parameters.AddWithValue("@FechaCreacion", (object)dorneniacaratula.FechaCreacion ?? DBNull.Value);
+				cmd.Parameters.AddWithValue("@Transferido", dorneniacaratula.Transferido);
+				cmd.Parameters.AddWithValue("@FechaTransferencia", (object)dorneniacaratula.FechaTransferencia ?? DBNull.Value);
 				return cmd.ExecuteNonQuery();
 			}
 			catch(System.Exception e){ setError(e,_message);}
@@ -244,13 +244,13 @@ public class DORNENIACaratulaDA : DaoBase
             }
             
 		}
-	public int delete(DORNENIACaratula jbacaratula)
+	public int delete(DORNENIACaratula dorneniacaratula)
         {
 			SqlCommand cmd = null;
 			try
 			{
 				cmd = this.getSqlCommandSP("sp_DORNENIACaratulaDelete");
-				cmd.Parameters.AddWithValue("@ID", jbacaratula.ID);
+				cmd.Parameters.AddWithValue("@ID", dorneniacaratula.ID);
 				return cmd.ExecuteNonQuery();
 			}
 			catch(System.Exception e){ setError(e,_message); return -1;}

@@ -20,15 +20,15 @@ namespace ALPHA.DORNENIA.DAL.DA
 {
 public class DORNENIAConceptosGastosDA : DaoBase
     {
-	public int insert(DORNENIAConceptosGastos jbaconceptosgastos)
+	public int insert(DORNENIAConceptosGastos dorneniaconceptosgastos)
         {
 			SqlCommand cmd = null;
 			try
 			{
 				cmd = this.getSqlCommandSP("sp_DORNENIAConceptosGastosInsert");
-				cmd.Parameters.AddWithValue("@Item", jbaconceptosgastos.Item);
-				cmd.Parameters.AddWithValue("@Nombre", jbaconceptosgastos.Nombre);
-				cmd.Parameters.AddWithValue("@ImpuestoCheque", jbaconceptosgastos.ImpuestoCheque);
+				cmd.Parameters.AddWithValue("@Item", dorneniaconceptosgastos.Item);
+				cmd.Parameters.AddWithValue("@Nombre", dorneniaconceptosgastos.Nombre);
+				cmd.Parameters.AddWithValue("@ImpuestoCheque", dorneniaconceptosgastos.ImpuestoCheque);
 				SqlParameter paramReturn = cmd.Parameters.Add("@Return",SqlDbType.Int);
 				paramReturn.Direction = ParameterDirection.ReturnValue;
 				cmd.ExecuteNonQuery();
@@ -49,15 +49,15 @@ public class DORNENIAConceptosGastosDA : DaoBase
 			return -1;
 
 		}
-	public int update(DORNENIAConceptosGastos jbaconceptosgastos)
+	public int update(DORNENIAConceptosGastos dorneniaconceptosgastos)
         {
 			SqlCommand cmd = null;
 			try
 			{
 				cmd = this.getSqlCommandSP("sp_DORNENIAConceptosGastosUpdate");
-				cmd.Parameters.AddWithValue("@Item", jbaconceptosgastos.Item);
-				cmd.Parameters.AddWithValue("@Nombre", jbaconceptosgastos.Nombre);
-				cmd.Parameters.AddWithValue("@ImpuestoCheque", jbaconceptosgastos.ImpuestoCheque);
+				cmd.Parameters.AddWithValue("@Item", dorneniaconceptosgastos.Item);
+				cmd.Parameters.AddWithValue("@Nombre", dorneniaconceptosgastos.Nombre);
+				cmd.Parameters.AddWithValue("@ImpuestoCheque", dorneniaconceptosgastos.ImpuestoCheque);
 				return cmd.ExecuteNonQuery();
 			}
 			catch(System.Exception e){ setError(e,_message);}
@@ -187,13 +187,13 @@ public class DORNENIAConceptosGastosDA : DaoBase
             }
             
 		}
-	public int delete(DORNENIAConceptosGastos jbaconceptosgastos)
+	public int delete(DORNENIAConceptosGastos dorneniaconceptosgastos)
         {
 			SqlCommand cmd = null;
 			try
 			{
 				cmd = this.getSqlCommandSP("sp_DORNENIAConceptosGastosDelete");
-				cmd.Parameters.AddWithValue("@Item", jbaconceptosgastos.Item);
+				cmd.Parameters.AddWithValue("@Item", dorneniaconceptosgastos.Item);
 				return cmd.ExecuteNonQuery();
 			}
 			catch(System.Exception e){ setError(e,_message); return -1;}

@@ -15,7 +15,7 @@ namespace ALPHA.DORNENIA.DAL.DA
 	   /// <summary>
         /// insertar un(a) DORNENIADetalleGastos
         /// </summary>
-        public  int insert(DORNENIADetalleGastos jbadetallegastos)
+        public  int insert(DORNENIADetalleGastos dorneniadetallegastos)
         {
             SqlCommand cmd = null;
 
@@ -26,24 +26,24 @@ namespace ALPHA.DORNENIA.DAL.DA
                 SqlParameter pID = cmd.Parameters.Add("@ID", System.Data.SqlDbType.Int);
                 pID.Direction = ParameterDirection.Output;
     
-                cmd.Parameters.AddWithValue("@Interno", jbadetallegastos.Interno);
-                cmd.Parameters.AddWithValue("@ItemGasto", jbadetallegastos.ItemGasto);
-                cmd.Parameters.AddWithValue("@Moneda", jbadetallegastos.Moneda);
-                cmd.Parameters.AddWithValue("@Valor", jbadetallegastos.Valor);
-                cmd.Parameters.AddWithValue("@FechaCreacion", jbadetallegastos.FechaCreacion);
-                cmd.Parameters.AddWithValue("@Transferido", jbadetallegastos.Transferido);
+                cmd.Parameters.AddWithValue("@Interno", dorneniadetallegastos.Interno);
+                cmd.Parameters.AddWithValue("@ItemGasto", dorneniadetallegastos.ItemGasto);
+                cmd.Parameters.AddWithValue("@Moneda", dorneniadetallegastos.Moneda);
+                cmd.Parameters.AddWithValue("@Valor", dorneniadetallegastos.Valor);
+                cmd.Parameters.AddWithValue("@FechaCreacion", dorneniadetallegastos.FechaCreacion);
+                cmd.Parameters.AddWithValue("@Transferido", dorneniadetallegastos.Transferido);
                 
-                if(jbadetallegastos.FechaTransferencia != null)
+                if(dorneniadetallegastos.FechaTransferencia != null)
                 {
-                    cmd.Parameters.AddWithValue("@FechaTransferencia", jbadetallegastos.FechaTransferencia.Value);
+                    cmd.Parameters.AddWithValue("@FechaTransferencia", dorneniadetallegastos.FechaTransferencia.Value);
                 }
                 else
                 {
                     cmd.Parameters.AddWithValue("@FechaTransferencia", DBNull.Value); 
                 }
                 
-                cmd.Parameters.AddWithValue("@AplicaImpuestoCheque", jbadetallegastos.AplicaImpuestoCheque);
-                cmd.Parameters.AddWithValue("@PorcImpuestoCheque", jbadetallegastos.PorcImpuestoCheque);
+                cmd.Parameters.AddWithValue("@AplicaImpuestoCheque", dorneniadetallegastos.AplicaImpuestoCheque);
+                cmd.Parameters.AddWithValue("@PorcImpuestoCheque", dorneniadetallegastos.PorcImpuestoCheque);
 
                 var returnParameter = cmd.Parameters.Add("@Return", SqlDbType.Int);
                 returnParameter.Direction = ParameterDirection.ReturnValue;  
@@ -55,8 +55,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                    Logger.Error("Error");
                    return -1;
                }
-                jbadetallegastos.ID=Convert.ToInt32(pID.Value);
-                return jbadetallegastos.ID;
+                dorneniadetallegastos.ID=Convert.ToInt32(pID.Value);
+                return dorneniadetallegastos.ID;
             }
             catch (Exception e)
             {
@@ -74,7 +74,7 @@ namespace ALPHA.DORNENIA.DAL.DA
         /// <summary>
         /// actualiza un(a) DORNENIADetalleGastos
         /// </summary>
-        public int update(DORNENIADetalleGastos jbadetallegastos)
+        public int update(DORNENIADetalleGastos dorneniadetallegastos)
         {
             SqlCommand cmd = null;
 
@@ -82,25 +82,25 @@ namespace ALPHA.DORNENIA.DAL.DA
             {
                 cmd = getSqlCommandSP("sp_DORNENIADetalleGastosUpdate");
     
-                cmd.Parameters.AddWithValue("@ID", jbadetallegastos.ID);
-                cmd.Parameters.AddWithValue("@Interno", jbadetallegastos.Interno);
-                cmd.Parameters.AddWithValue("@ItemGasto", jbadetallegastos.ItemGasto);
-                cmd.Parameters.AddWithValue("@Moneda", jbadetallegastos.Moneda);
-                cmd.Parameters.AddWithValue("@Valor", jbadetallegastos.Valor);
-                cmd.Parameters.AddWithValue("@FechaCreacion", jbadetallegastos.FechaCreacion);
-                cmd.Parameters.AddWithValue("@Transferido", jbadetallegastos.Transferido);
+                cmd.Parameters.AddWithValue("@ID", dorneniadetallegastos.ID);
+                cmd.Parameters.AddWithValue("@Interno", dorneniadetallegastos.Interno);
+                cmd.Parameters.AddWithValue("@ItemGasto", dorneniadetallegastos.ItemGasto);
+                cmd.Parameters.AddWithValue("@Moneda", dorneniadetallegastos.Moneda);
+                cmd.Parameters.AddWithValue("@Valor", dorneniadetallegastos.Valor);
+                cmd.Parameters.AddWithValue("@FechaCreacion", dorneniadetallegastos.FechaCreacion);
+                cmd.Parameters.AddWithValue("@Transferido", dorneniadetallegastos.Transferido);
                 
-                if(jbadetallegastos.FechaTransferencia != null)
+                if(dorneniadetallegastos.FechaTransferencia != null)
                 {
-                    cmd.Parameters.AddWithValue("@FechaTransferencia", jbadetallegastos.FechaTransferencia.Value);
+                    cmd.Parameters.AddWithValue("@FechaTransferencia", dorneniadetallegastos.FechaTransferencia.Value);
                 }
                 else
                 {
                     cmd.Parameters.AddWithValue("@FechaTransferencia", DBNull.Value); 
                 }
                 
-                cmd.Parameters.AddWithValue("@AplicaImpuestoCheque", jbadetallegastos.AplicaImpuestoCheque);
-                cmd.Parameters.AddWithValue("@PorcImpuestoCheque", jbadetallegastos.PorcImpuestoCheque);
+                cmd.Parameters.AddWithValue("@AplicaImpuestoCheque", dorneniadetallegastos.AplicaImpuestoCheque);
+                cmd.Parameters.AddWithValue("@PorcImpuestoCheque", dorneniadetallegastos.PorcImpuestoCheque);
 
                 return cmd.ExecuteNonQuery();
             }
@@ -137,7 +137,7 @@ namespace ALPHA.DORNENIA.DAL.DA
 		{
 			SqlDataReader dr = null;
             SqlCommand cmd = null;
-            DORNENIADetalleGastos jbadetallegastos = null;
+            DORNENIADetalleGastos dorneniadetallegastos = null;
 			
 			try
 			{
@@ -157,14 +157,14 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 if(dr.Read())
                 {
-                    jbadetallegastos = loadDORNENIADetalleGastos(dr);
+                    dorneniadetallegastos = loadDORNENIADetalleGastos(dr);
                 }
-                return jbadetallegastos;
+                return dorneniadetallegastos;
 			}
 			catch(Exception e)
 			{
 				base.setError(e, _message);
-                return jbadetallegastos;
+                return dorneniadetallegastos;
 			}
 			finally
 			{
@@ -205,8 +205,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 while(dr.Read())
                 {
-                    DORNENIADetalleGastos jbadetallegastos = loadDORNENIADetalleGastos(dr);
-                    lst.Add(jbadetallegastos);
+                    DORNENIADetalleGastos dorneniadetallegastos = loadDORNENIADetalleGastos(dr);
+                    lst.Add(dorneniadetallegastos);
                 }
                 return lst;
 			}
@@ -274,7 +274,7 @@ namespace ALPHA.DORNENIA.DAL.DA
 		{
 			SqlDataReader dr = null;
             SqlCommand cmd = null;
-            DORNENIADetalleGastos jbadetallegastos = null;
+            DORNENIADetalleGastos dorneniadetallegastos = null;
 			
 			try
 			{
@@ -302,14 +302,14 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 if(dr.Read())
                 {
-                    jbadetallegastos = loadDORNENIADetalleGastos(dr);
+                    dorneniadetallegastos = loadDORNENIADetalleGastos(dr);
                 }
-                return jbadetallegastos;
+                return dorneniadetallegastos;
 			}
 			catch(Exception e)
 			{
 				base.setError(e, _message);
-                return jbadetallegastos;
+                return dorneniadetallegastos;
 			}
 			finally
 			{
@@ -355,8 +355,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 while(dr.Read())
                 {
-                    DORNENIADetalleGastos jbadetallegastos = loadDORNENIADetalleGastos(dr);
-                    lst.Add(jbadetallegastos);
+                    DORNENIADetalleGastos dorneniadetallegastos = loadDORNENIADetalleGastos(dr);
+                    lst.Add(dorneniadetallegastos);
                 }
                 return lst;
 			}
@@ -502,8 +502,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 while(dr.Read())
                 {
-                    DORNENIADetalleGastos jbadetallegastos = loadDORNENIADetalleGastos(dr);
-                    lst.Add(jbadetallegastos);
+                    DORNENIADetalleGastos dorneniadetallegastos = loadDORNENIADetalleGastos(dr);
+                    lst.Add(dorneniadetallegastos);
                 }
                 return lst;
 			}
@@ -550,13 +550,13 @@ namespace ALPHA.DORNENIA.DAL.DA
 		/// <summary>
 		/// eliminar un(a) DORNENIADetalleGastos
 		/// </summary>
-		public int delete(DORNENIADetalleGastos jbadetallegastos)
+		public int delete(DORNENIADetalleGastos dorneniadetallegastos)
         {
             SqlCommand cmd = null;
             try
             {
                 cmd = getSqlCommandSP("sp_DORNENIADetalleGastosDelete");
-                cmd.Parameters.AddWithValue("@ID", jbadetallegastos.ID);
+                cmd.Parameters.AddWithValue("@ID", dorneniadetallegastos.ID);
                 return cmd.ExecuteNonQuery();
             }
             catch (Exception e)
@@ -589,8 +589,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    DORNENIADetalleGastos jbadetallegastos = loadDORNENIADetalleGastos(dr);
-                    return jbadetallegastos;
+                    DORNENIADetalleGastos dorneniadetallegastos = loadDORNENIADetalleGastos(dr);
+                    return dorneniadetallegastos;
                 }
                 return null;
             }
@@ -646,49 +646,49 @@ namespace ALPHA.DORNENIA.DAL.DA
        	/// </summary>
         public DORNENIADetalleGastos loadDORNENIADetalleGastos(SqlDataReader dr)
 		{
-       		DORNENIADetalleGastos jbadetallegastos = new DORNENIADetalleGastos();
+       		DORNENIADetalleGastos dorneniadetallegastos = new DORNENIADetalleGastos();
             if (!Convert.IsDBNull(dr["ID"]))
             {
-                jbadetallegastos.ID = Convert.ToInt32(dr["ID"]);
+                dorneniadetallegastos.ID = Convert.ToInt32(dr["ID"]);
             }
             if (!Convert.IsDBNull(dr["Interno"]))
             {
-                jbadetallegastos.Interno = dr["Interno"].ToString();
+                dorneniadetallegastos.Interno = dr["Interno"].ToString();
             }
             if (!Convert.IsDBNull(dr["ItemGasto"]))
             {
-                jbadetallegastos.ItemGasto = dr["ItemGasto"].ToString();
+                dorneniadetallegastos.ItemGasto = dr["ItemGasto"].ToString();
             }
             if (!Convert.IsDBNull(dr["Moneda"]))
             {
-                jbadetallegastos.Moneda = dr["Moneda"].ToString();
+                dorneniadetallegastos.Moneda = dr["Moneda"].ToString();
             }
             if (!Convert.IsDBNull(dr["Valor"]))
             {
-                jbadetallegastos.Valor = Convert.ToDecimal(dr["Valor"]);
+                dorneniadetallegastos.Valor = Convert.ToDecimal(dr["Valor"]);
             }
             if (!Convert.IsDBNull(dr["FechaCreacion"]))
             {
-                jbadetallegastos.FechaCreacion = Convert.ToDateTime(dr["FechaCreacion"]);
+                dorneniadetallegastos.FechaCreacion = Convert.ToDateTime(dr["FechaCreacion"]);
             }
             if (!Convert.IsDBNull(dr["Transferido"]))
             {
-                jbadetallegastos.Transferido = Convert.ToInt32(dr["Transferido"]);
+                dorneniadetallegastos.Transferido = Convert.ToInt32(dr["Transferido"]);
             }
             if (!Convert.IsDBNull(dr["FechaTransferencia"]))
             {
-                jbadetallegastos.FechaTransferencia = Convert.ToDateTime(dr["FechaTransferencia"]);
+                dorneniadetallegastos.FechaTransferencia = Convert.ToDateTime(dr["FechaTransferencia"]);
             }
             if (!Convert.IsDBNull(dr["AplicaImpuestoCheque"]))
             {
-                jbadetallegastos.AplicaImpuestoCheque = Convert.ToInt32(dr["AplicaImpuestoCheque"]);
+                dorneniadetallegastos.AplicaImpuestoCheque = Convert.ToInt32(dr["AplicaImpuestoCheque"]);
             }
             if (!Convert.IsDBNull(dr["PorcImpuestoCheque"]))
             {
-                jbadetallegastos.PorcImpuestoCheque = Convert.ToDecimal(dr["PorcImpuestoCheque"]);
+                dorneniadetallegastos.PorcImpuestoCheque = Convert.ToDecimal(dr["PorcImpuestoCheque"]);
             }
 
-	        return jbadetallegastos;
+	        return dorneniadetallegastos;
 	    }
 		
 	}

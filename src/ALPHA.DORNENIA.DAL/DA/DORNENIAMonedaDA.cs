@@ -15,7 +15,7 @@ namespace ALPHA.DORNENIA.DAL.DA
 	   /// <summary>
         /// insertar un(a) DORNENIAMoneda
         /// </summary>
-        public  int insert(DORNENIAMoneda jbamoneda)
+        public  int insert(DORNENIAMoneda dorneniamoneda)
         {
             SqlCommand cmd = null;
 
@@ -23,8 +23,8 @@ namespace ALPHA.DORNENIA.DAL.DA
             {
                 cmd = getSqlCommandSP("sp_DORNENIAMonedaInsert");
     
-                cmd.Parameters.AddWithValue("@Moneda", jbamoneda.Moneda);
-                cmd.Parameters.AddWithValue("@Nombre", jbamoneda.Nombre);
+                cmd.Parameters.AddWithValue("@Moneda", dorneniamoneda.Moneda);
+                cmd.Parameters.AddWithValue("@Nombre", dorneniamoneda.Nombre);
 
                 var returnParameter = cmd.Parameters.Add("@Return", SqlDbType.Int);
                 returnParameter.Direction = ParameterDirection.ReturnValue;  
@@ -54,7 +54,7 @@ namespace ALPHA.DORNENIA.DAL.DA
         /// <summary>
         /// actualiza un(a) DORNENIAMoneda
         /// </summary>
-        public int update(DORNENIAMoneda jbamoneda)
+        public int update(DORNENIAMoneda dorneniamoneda)
         {
             SqlCommand cmd = null;
 
@@ -62,8 +62,8 @@ namespace ALPHA.DORNENIA.DAL.DA
             {
                 cmd = getSqlCommandSP("sp_DORNENIAMonedaUpdate");
     
-                cmd.Parameters.AddWithValue("@Moneda", jbamoneda.Moneda);
-                cmd.Parameters.AddWithValue("@Nombre", jbamoneda.Nombre);
+                cmd.Parameters.AddWithValue("@Moneda", dorneniamoneda.Moneda);
+                cmd.Parameters.AddWithValue("@Nombre", dorneniamoneda.Nombre);
 
                 return cmd.ExecuteNonQuery();
             }
@@ -119,10 +119,10 @@ namespace ALPHA.DORNENIA.DAL.DA
                    return null;
                }
 
-                DORNENIAMoneda jbamoneda = new DORNENIAMoneda();
-                jbamoneda.Moneda = moneda;
-                jbamoneda.Nombre = nombre;
-                return jbamoneda;
+                DORNENIAMoneda dorneniamoneda = new DORNENIAMoneda();
+                dorneniamoneda.Moneda = moneda;
+                dorneniamoneda.Nombre = nombre;
+                return dorneniamoneda;
             }
             catch (Exception e)
             {
@@ -157,8 +157,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 while(dr.Read())
                 {
-                    DORNENIAMoneda jbamoneda = loadDORNENIAMoneda(dr);
-                    lst.Add(jbamoneda);
+                    DORNENIAMoneda dorneniamoneda = loadDORNENIAMoneda(dr);
+                    lst.Add(dorneniamoneda);
                 }
                 return lst;
 			}
@@ -193,8 +193,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 while(dr.Read())
                 {
-                    DORNENIAMoneda jbamoneda = loadDORNENIAMoneda(dr);
-                    lst.Add(jbamoneda);
+                    DORNENIAMoneda dorneniamoneda = loadDORNENIAMoneda(dr);
+                    lst.Add(dorneniamoneda);
                 }
                 return lst;
 			}
@@ -241,13 +241,13 @@ namespace ALPHA.DORNENIA.DAL.DA
 		/// <summary>
 		/// eliminar un(a) DORNENIAMoneda
 		/// </summary>
-		public int delete(DORNENIAMoneda jbamoneda)
+		public int delete(DORNENIAMoneda dorneniamoneda)
         {
             SqlCommand cmd = null;
             try
             {
                 cmd = getSqlCommandSP("sp_DORNENIAMonedaDelete");
-                cmd.Parameters.AddWithValue("@Moneda", jbamoneda.Moneda);
+                cmd.Parameters.AddWithValue("@Moneda", dorneniamoneda.Moneda);
                 return cmd.ExecuteNonQuery();
             }
             catch (Exception e)
@@ -280,8 +280,8 @@ namespace ALPHA.DORNENIA.DAL.DA
                 dr = cmd.ExecuteReader();
                 if (dr.Read())
                 {
-                    DORNENIAMoneda jbamoneda = loadDORNENIAMoneda(dr);
-                    return jbamoneda;
+                    DORNENIAMoneda dorneniamoneda = loadDORNENIAMoneda(dr);
+                    return dorneniamoneda;
                 }
                 return null;
             }
@@ -337,17 +337,17 @@ namespace ALPHA.DORNENIA.DAL.DA
        	/// </summary>
         public DORNENIAMoneda loadDORNENIAMoneda(SqlDataReader dr)
 		{
-       		DORNENIAMoneda jbamoneda = new DORNENIAMoneda();
+       		DORNENIAMoneda dorneniamoneda = new DORNENIAMoneda();
             if (!Convert.IsDBNull(dr["Moneda"]))
             {
-                jbamoneda.Moneda = dr["Moneda"].ToString();
+                dorneniamoneda.Moneda = dr["Moneda"].ToString();
             }
             if (!Convert.IsDBNull(dr["Nombre"]))
             {
-                jbamoneda.Nombre = dr["Nombre"].ToString();
+                dorneniamoneda.Nombre = dr["Nombre"].ToString();
             }
 
-	        return jbamoneda;
+	        return dorneniamoneda;
 	    }
 		
 	}
